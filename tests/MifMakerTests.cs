@@ -216,10 +216,10 @@ namespace Mif_Maker.Tests
         {
             using (var form = Open())
             {
+                var onKeyPress = typeof(Control).GetMethod("OnKeyPress", Hidden);
                 foreach (var name in new[] { "textBoxDepth", "textBoxMaximum" })
                 {
                     var box = Get<TextBox>(form, name);
-                    var onKeyPress = typeof(Control).GetMethod("OnKeyPress", Hidden);
                     foreach (var key in new[] { 'a', '7', '\b' })
                     {
                         var press = new KeyPressEventArgs(key);
