@@ -179,6 +179,11 @@ namespace Mif_Maker
             {
                 this.Vendor = this.radioButtonXilinx.Text;
             }
+            if (this.textBoxDepth.Text == "" || this.textBoxMaximum.Text == "")
+            {
+                MessageBox.Show("Depth and Maxi must not be empty!");
+                return;
+            }
             // Ratio is recomputed at click time so edits to Maximum take effect. Width 8 with
             // Maximum 128 gives 0.5, which halves every wave's peak.
             this.Ratio = Convert.ToDouble(this.textBoxMaximum.Text) / (Math.Pow(2, Convert.ToInt32(this.comboBoxWidth.Text)));
@@ -201,6 +206,11 @@ namespace Mif_Maker
                     sawtooth_wave(this.Vendor, Convert.ToInt32(this.comboBoxWidth.Text), Convert.ToInt32(this.textBoxDepth.Text), this.comboBoxRadix.Text);
                     break;
                 case "image" :
+                    if (this.fileHandle == null)
+                    {
+                        MessageBox.Show("Double click the picture box to choose an image first!");
+                        return;
+                    }
                     image(this.Vendor, this.comboBoxRadix.Text);
                     break;
                 default :
@@ -370,13 +380,13 @@ namespace Mif_Maker
                         if (i < depth / 2)
                         {
                             // The value rises by 2 * Ratio per address up to depth / 2, then falls
-                            // back, so its height follows depth rather than width. Depth 8 with
-                            // Ratio 1 gives 0,2,4,6,8,6,4,2.
+                            // back from (depth - 1) * Ratio, so its height follows depth rather than
+                            // width. Depth 8 with Ratio 1 gives 0,2,4,6,7,5,3,1.
                             y = Convert.ToInt32(2 * i * this.Ratio);
                         }
                         else
                         {
-                            y = Convert.ToInt32((2 * depth - 2 * i) * this.Ratio);
+                            y = Convert.ToInt32((2 * depth - 2 * i - 1) * this.Ratio);
                         }
 
                         sw.WriteLine("\t\t" + i.ToString() + "\t:\t" + Convert.ToString(y, base_size) + ";");
@@ -421,7 +431,7 @@ namespace Mif_Maker
                         }
                         else
                         {
-                            y = Convert.ToInt32((2 * depth - 2 * i) * this.Ratio);
+                            y = Convert.ToInt32((2 * depth - 2 * i - 1) * this.Ratio);
                         }
 
                         if (i < depth - 1)
@@ -477,11 +487,11 @@ namespace Mif_Maker
                     {
                         if (i < depth / 2)
                         {
-                            // The high level comes from the width combo text, and since Ratio is
-                            // Maximum / 2^width it equals the Maximum box value. Integer depth / 2
-                            // gives an odd depth one more low entry than high: depth 5 gives two
-                            // high and three low.
-                            y = Convert.ToInt32(Math.Pow(2, Convert.ToInt32(this.comboBoxWidth.Text)) * this.Ratio);
+                            // The high level is (2^width - 1) * Ratio, the largest value of the
+                            // word width scaled as the sine's peak is; the defaults give 1023.
+                            // Integer depth / 2 gives an odd depth one more low entry than high:
+                            // depth 5 gives two high and three low.
+                            y = Convert.ToInt32((Math.Pow(2, Convert.ToInt32(this.comboBoxWidth.Text)) - 1) * this.Ratio);
                         }
                         else
                         {
@@ -526,7 +536,7 @@ namespace Mif_Maker
                     {
                         if (i < depth / 2)
                         {
-                            y = Convert.ToInt32(Math.Pow(2, Convert.ToInt32(this.comboBoxWidth.Text)) * this.Ratio);
+                            y = Convert.ToInt32((Math.Pow(2, Convert.ToInt32(this.comboBoxWidth.Text)) - 1) * this.Ratio);
                         }
                         else
                         {
@@ -649,15 +659,30 @@ namespace Mif_Maker
                 op.Filter = "Image Files(*.BMP;*.JPG;*.JPEG;*.PNG)|*.BMP;*.JPG;*.JPEG;*.PNG|All files (*.*)|*.*"; 
                 if (op.ShowDialog() == DialogResult.OK)
                 {
-                    this.fileHandle = op.FileName;
-                    FileStream fs = new FileStream(this.fileHandle, FileMode.Open, FileAccess.Read);
+                    MemoryStream fs = new MemoryStream(File.ReadAllBytes(op.FileName));
                     // Image.FromStream needs its stream to stay open for as long as the Image is
-                    // in use, and the image stays in the picture box, so fs is left open here.
-                    Image image = Image.FromStream(fs);
+                    // in use, and the image stays in the picture box, so fs is left open here; it
+                    // holds the file's bytes in memory, so the file itself is not kept open.
+                    Image image;
+                    try
+                    {
+                        image = Image.FromStream(fs);
+                    }
+                    catch (ArgumentException)
+                    {
+                        MessageBox.Show("The file is not an image!");
+                        return;
+                    }
+                    this.fileHandle = op.FileName;
                     this.image_width = image.Width;
                     this.image_height = image.Height;
                     MessageBox.Show("image width  : " + this.image_width.ToString() + "\r\n" + "image height : " + this.image_height.ToString());
+                    Image old = pictureBox1.Image;
                     pictureBox1.Image = image;
+                    if (old != null)
+                    {
+                        old.Dispose();
+                    }
                     pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
                     
                     // Depth counts 16-bit words over the raw file bytes, header and all, not

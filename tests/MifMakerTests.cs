@@ -127,7 +127,7 @@ namespace Mif_Maker.Tests
             using (var form = OpenWave(1, "8"))
             {
                 Assert.Equal("triangular wave.mif generate succeed!", PressOK(form));
-                Assert.Equal(Words(0, 2, 4, 6, 8, 6, 4, 2), Content("triangular_wave.mif"));
+                Assert.Equal(Words(0, 2, 4, 6, 7, 5, 3, 1), Content("triangular_wave.mif"));
             }
         }
 
@@ -137,7 +137,7 @@ namespace Mif_Maker.Tests
             using (var form = OpenWave(2, "5"))
             {
                 Assert.Equal("square wave.mif generate succeed!", PressOK(form));
-                Assert.Equal(Words(1024, 1024, 0, 0, 0), Content("square_wave.mif"));
+                Assert.Equal(Words(1023, 1023, 0, 0, 0), Content("square_wave.mif"));
             }
         }
 
@@ -160,6 +160,10 @@ namespace Mif_Maker.Tests
             using (var form = Open())
             {
                 Choose(form, "comboBoxType", 4);
+                File.Delete(AppDomain.CurrentDomain.BaseDirectory + "image.mif");
+                Assert.Equal("Double click the picture box to choose an image first!", PressOK(form));
+                Assert.False(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "image.mif"));
+
                 form.fileHandle = odd;
                 Assert.Equal("image.mif generate succeed!", PressOK(form));
                 Assert.Contains("WIDTH=16;\nDEPTH=3;\nADDRESS_RADIX=UNS;\nDATA_RADIX=HEX;\n", Written("image.mif"));
