@@ -36,7 +36,7 @@ namespace Mif_Maker
         /// This is the path of the image picked in the picture box; image() opens it again when
         /// writing.
         /// </summary>
-        public string fileHandle;
+        public string image_path;
         
         #region 设置程序运行初值
         private void Mif_Maker_Load(object sender, EventArgs e)
@@ -206,7 +206,7 @@ namespace Mif_Maker
                     sawtooth_wave(this.Vendor, Convert.ToInt32(this.comboBoxWidth.Text), Convert.ToInt32(this.textBoxDepth.Text), this.comboBoxRadix.Text);
                     break;
                 case "image" :
-                    if (this.fileHandle == null)
+                    if (this.image_path == null)
                     {
                         MessageBox.Show("Double click the picture box to choose an image first!");
                         return;
@@ -673,7 +673,7 @@ namespace Mif_Maker
                         MessageBox.Show("The file is not an image!");
                         return;
                     }
-                    this.fileHandle = op.FileName;
+                    this.image_path = op.FileName;
                     this.image_width = image.Width;
                     this.image_height = image.Height;
                     MessageBox.Show("image width  : " + this.image_width.ToString() + "\r\n" + "image height : " + this.image_height.ToString());
@@ -707,7 +707,7 @@ namespace Mif_Maker
 
         #region//image convert to memery file
         /// <summary>
-        /// This reads the file chosen by double-clicking the picture box, so this.fileHandle must
+        /// This reads the file chosen by double-clicking the picture box, so this.image_path must
         /// be set before it runs.
         /// </summary>
         private void image(string vendor, string type)
@@ -719,7 +719,7 @@ namespace Mif_Maker
             #region //Vendor = Altera
             if (vendor == "Altera")
             {
-                FileStream fs = new FileStream(this.fileHandle, FileMode.Open, FileAccess.Read);
+                FileStream fs = new FileStream(this.image_path, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
                 StreamWriter sw = new StreamWriter(dir + file_name + ".mif", false, Encoding.UTF8);
                 int len = (int)fs.Length;
@@ -785,7 +785,7 @@ namespace Mif_Maker
             #region //Vendor = Xilinx
             else if (vendor == "Xilinx")
             {
-                FileStream fs = new FileStream(this.fileHandle, FileMode.Open, FileAccess.Read);
+                FileStream fs = new FileStream(this.image_path, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
                 // UTF8Encoding(false) writes no byte-order mark, unlike the other writers.
                 StreamWriter sw = new StreamWriter(dir + file_name + ".coe", false, new UTF8Encoding(false));

@@ -164,7 +164,7 @@ namespace Mif_Maker.Tests
                 Assert.Equal("Double click the picture box to choose an image first!", PressOK(form));
                 Assert.False(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "image.mif"));
 
-                form.fileHandle = odd;
+                form.image_path = odd;
                 Assert.Equal("image.mif generate succeed!", PressOK(form));
                 Assert.Contains("WIDTH=16;\nDEPTH=3;\nADDRESS_RADIX=UNS;\nDATA_RADIX=HEX;\n", Written("image.mif"));
                 Assert.Equal(Words("1234", "0CAB", "007F"), Content("image.mif"));
@@ -174,7 +174,7 @@ namespace Mif_Maker.Tests
                 Assert.EndsWith("; depth =3\nmemory_initialization_radix=16;\nmemory_initialization_vector=\n1234, \r\n0CAB, \r\n007F; \r\n",
                     Written("image.coe"));
 
-                form.fileHandle = even;
+                form.image_path = even;
                 PressOK(form);
                 Assert.EndsWith("; depth =2\nmemory_initialization_radix=16;\nmemory_initialization_vector=\n1234, \r\n0CAB; \r\n",
                     Written("image.coe"));
