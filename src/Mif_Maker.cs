@@ -715,7 +715,7 @@ namespace Mif_Maker
             int depth = 0;
             string file_name = "image";
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            byte radix;
+            byte last_byte;
             #region //Vendor = Altera
             if (vendor == "Altera")
             {
@@ -749,18 +749,18 @@ namespace Mif_Maker
                     // Each entry packs two file bytes into one 16-bit word, with the second byte
                     // as the high half, so bytes 0x34, 0x12 are written as 1234. Each half is
                     // padded to two hex digits so every word has four.
-                    byte[] a = br.ReadBytes(2);
-                    string a2 = Convert.ToString(a[0], 16);
-                    string a1 = Convert.ToString(a[1], 16);
-                    if (a2.Length == 1)
+                    byte[] pair = br.ReadBytes(2);
+                    string low = Convert.ToString(pair[0], 16);
+                    string high = Convert.ToString(pair[1], 16);
+                    if (low.Length == 1)
                     {
-                        a2 = "0" + a2.ToUpper();
+                        low = "0" + low.ToUpper();
                     }
-                    if (a1.Length == 1)
+                    if (high.Length == 1)
                     {
-                        a1 = "0" + a1.ToUpper();
+                        high = "0" + high.ToUpper();
                     }
-                    sw.WriteLine("\t" + i.ToString() + "\t:\t" + a1.ToUpper() + a2.ToUpper() + ";");
+                    sw.WriteLine("\t" + i.ToString() + "\t:\t" + high.ToUpper() + low.ToUpper() + ";");
                 }
 
                 // An odd trailing byte becomes a final word with a zero high byte. Here i already
@@ -768,13 +768,13 @@ namespace Mif_Maker
                 // pairs and address 2 holds 00 followed by the fifth byte.
                 if (len % 2 == 1)
                 {
-                    radix = br.ReadByte();
-                    string a0 = Convert.ToString(radix, 16);
-                    if (a0.Length == 1)
+                    last_byte = br.ReadByte();
+                    string last = Convert.ToString(last_byte, 16);
+                    if (last.Length == 1)
                     {
-                        a0 = "0" + a0.ToUpper();
+                        last = "0" + last.ToUpper();
                     }
-                    sw.WriteLine("\t" + i.ToString() + "\t:\t" + "00" + a0.ToUpper() + ";");
+                    sw.WriteLine("\t" + i.ToString() + "\t:\t" + "00" + last.ToUpper() + ";");
                 }
                 sw.WriteLine("END;");
                 fs.Close();
@@ -816,27 +816,27 @@ namespace Mif_Maker
                     for (int i = 0; i < len / 2; i++)
                     {
 
-                        byte[] a = br.ReadBytes(2);
-                        string a2 = Convert.ToString(a[0], 16);
-                        string a1 = Convert.ToString(a[1], 16);
-                        if (a2.Length == 1)
+                        byte[] pair = br.ReadBytes(2);
+                        string low = Convert.ToString(pair[0], 16);
+                        string high = Convert.ToString(pair[1], 16);
+                        if (low.Length == 1)
                         {
-                            a2 = "0" + a2.ToUpper();
+                            low = "0" + low.ToUpper();
                         }
-                        if (a1.Length == 1)
+                        if (high.Length == 1)
                         {
-                            a1 = "0" + a1.ToUpper();
+                            high = "0" + high.ToUpper();
                         }
                         
-                            sw.Write(a1.ToUpper() + a2.ToUpper() + ", " + "\r\n");                      
+                            sw.Write(high.ToUpper() + low.ToUpper() + ", " + "\r\n");                      
                     }
-                    radix = br.ReadByte();
-                    string a0 = Convert.ToString(radix, 16);
-                    if (a0.Length == 1)
+                    last_byte = br.ReadByte();
+                    string last = Convert.ToString(last_byte, 16);
+                    if (last.Length == 1)
                     {
-                        a0 = "0" + a0.ToUpper();
+                        last = "0" + last.ToUpper();
                     }
-                    sw.Write("00" + a0.ToUpper() + "; " + "\r\n");
+                    sw.Write("00" + last.ToUpper() + "; " + "\r\n");
                 }
                 else
                 {
@@ -844,24 +844,24 @@ namespace Mif_Maker
                     for (int i = 0; i < len / 2; i++)
                     {
 
-                        byte[] a = br.ReadBytes(2);
-                        string a2 = Convert.ToString(a[0], 16);
-                        string a1 = Convert.ToString(a[1], 16);
-                        if (a2.Length == 1)
+                        byte[] pair = br.ReadBytes(2);
+                        string low = Convert.ToString(pair[0], 16);
+                        string high = Convert.ToString(pair[1], 16);
+                        if (low.Length == 1)
                         {
-                            a2 = "0" + a2.ToUpper();
+                            low = "0" + low.ToUpper();
                         }
-                        if (a1.Length == 1)
+                        if (high.Length == 1)
                         {
-                            a1 = "0" + a1.ToUpper();
+                            high = "0" + high.ToUpper();
                         }
                         if (i < len / 2 - 1)
                         {
-                            sw.Write(a1.ToUpper() + a2.ToUpper() + ", " + "\r\n");
+                            sw.Write(high.ToUpper() + low.ToUpper() + ", " + "\r\n");
                         }
                         else
                         {
-                            sw.Write(a1.ToUpper() + a2.ToUpper() + "; " + "\r\n");
+                            sw.Write(high.ToUpper() + low.ToUpper() + "; " + "\r\n");
                         }
                     }                   
                 }
