@@ -230,10 +230,10 @@ namespace Mif_Maker
 
         #region 波形函數
         /// <summary>
-        /// type is the radix combo text. vendor selects the .mif branch or the .coe branch, and any
-        /// other value writes nothing.
+        /// radix_text is the radix combo text. vendor selects the .mif branch or the .coe branch,
+        /// and any other value writes nothing.
         /// </summary>
-        private void sine_wave(string vendor, int width, int depth, string type)//sine wave function
+        private void sine_wave(string vendor, int width, int depth, string radix_text)//sine wave function
         {
             int y;
             int base_size;
@@ -241,7 +241,7 @@ namespace Mif_Maker
             // This maps the radix combo text to the base for Convert.ToString, which accepts only
             // 2, 8, 10 or 16. It must agree with DATA_RADIX, which is set from the same combo by
             // index.
-            switch (type)
+            switch (radix_text)
             {
                 case "bin":
                     base_size = 2;
@@ -295,8 +295,8 @@ namespace Mif_Maker
             {
                 using (StreamWriter sw = new StreamWriter(dir + file_name + ".coe", false, Encoding.UTF8))
                 {
-                    // The .coe radix number comes from DATA_RADIX rather than the type argument;
-                    // the two stay in step only because both come from the same combo.
+                    // The .coe radix number comes from DATA_RADIX rather than the radix_text
+                    // argument; the two stay in step only because both come from the same combo.
                     int radix = 0;
                     switch (this.DATA_RADIX)
                     {
@@ -338,12 +338,12 @@ namespace Mif_Maker
             }
             #endregion       
         }
-        private void triangular_wave(string vendor, int width, int depth, string type)//triangular wave function
+        private void triangular_wave(string vendor, int width, int depth, string radix_text)//triangular wave function
         {
             int y;
             int base_size;
             #region //base_size
-            switch (type)
+            switch (radix_text)
             {
                 case "bin":
                     base_size = 2;
@@ -447,12 +447,12 @@ namespace Mif_Maker
             }
             #endregion
         }//triangular wave function
-        private void square_wave(string vendor, int width, int depth, string type)//square wave function
+        private void square_wave(string vendor, int width, int depth, string radix_text)//square wave function
         {
             int y;
             int base_size;
             #region //base_size
-            switch (type)
+            switch (radix_text)
             {
                 case "bin":
                     base_size = 2;
@@ -556,12 +556,12 @@ namespace Mif_Maker
             }
             #endregion
         }//square wave function
-        private void sawtooth_wave(string vendor, int width, int depth, string type)//sawtooth wave function
+        private void sawtooth_wave(string vendor, int width, int depth, string radix_text)//sawtooth wave function
         {
             int y;
             int base_size;
             #region //base_size
-            switch (type)
+            switch (radix_text)
             {
                 case "bin":
                     base_size = 2;
@@ -710,7 +710,7 @@ namespace Mif_Maker
         /// This reads the file chosen by double-clicking the picture box, so this.image_path must
         /// be set before it runs.
         /// </summary>
-        private void image(string vendor, string type)
+        private void image(string vendor, string radix_text)
         {
             int depth = 0;
             string file_name = "image";
