@@ -491,7 +491,7 @@ namespace Mif_Maker
                             // word width scaled as the sine's peak is; the defaults give 1023.
                             // Integer depth / 2 gives an odd depth one more low entry than high:
                             // depth 5 gives two high and three low.
-                            y = Convert.ToInt32((Math.Pow(2, Convert.ToInt32(this.comboBoxWidth.Text)) - 1) * this.Ratio);
+                            y = Convert.ToInt32((Math.Pow(2, width) - 1) * this.Ratio);
                         }
                         else
                         {
@@ -536,7 +536,7 @@ namespace Mif_Maker
                     {
                         if (i < depth / 2)
                         {
-                            y = Convert.ToInt32((Math.Pow(2, Convert.ToInt32(this.comboBoxWidth.Text)) - 1) * this.Ratio);
+                            y = Convert.ToInt32((Math.Pow(2, width) - 1) * this.Ratio);
                         }
                         else
                         {
